@@ -84,7 +84,7 @@ namespace Avatar
 
         protected void DeleteValue(string registryKey, string name)
             {
-            RegistryKey key = Registry.CurrentUser.OpenSubKey(registryKey);
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(registryKey, true);
             if (key != null)
                 {
                 try

@@ -57,5 +57,23 @@ namespace Avatar.Tests
             {
             Assert.Empty(MRUList.FetchList(key));
             }
+
+        [Fact]
+        public void RemoveDeletesTheMatchAndKeepsTheOrder()
+            {
+            MRUList.Add(key, "one");
+            MRUList.Add(key, "Two");
+            MRUList.Add(key, "three");
+            MRUList.Add(key, "four");
+
+            MRUList.Remove(key, "three");
+            Assert.Equal(new List<string> { "four", "Two", "one" }, MRUList.FetchList(key));
+
+            MRUList.Remove(key, "TWO");
+            Assert.Equal(new List<string> { "four", "one" }, MRUList.FetchList(key));
+
+            MRUList.Remove(key, "five");
+            Assert.Equal(new List<string> { "four", "one" }, MRUList.FetchList(key));
+            }
         }
     }
