@@ -36,7 +36,7 @@ namespace Avatar
                     case 0:
                         return OSEnum.Win95;
                     case 10:
-                        return (version.Revision.ToString() == "2222A" ? OSEnum.Win98SE : OSEnum.Win98);
+                        return (version.Build == 2222 ? OSEnum.Win98SE : OSEnum.Win98);
                     case 90:
                         return OSEnum.WinME;
                     }
